@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace DTO
 {
@@ -104,14 +105,14 @@ namespace DTO
             String[] s = new String[15];
             s = raw.Split(',');
 
-            // Parsing uses the current culture, so dates and decimal separators in the text must
-            // match it or a FormatException is thrown. Properties set before a failing column keep
-            // their new values.
-            Date = Convert.ToDateTime(s[1]);
-            OpenPrice = Convert.ToDouble(s[2]);
-            HighPrice = Convert.ToDouble(s[3]);
-            LowPrice = Convert.ToDouble(s[4]);
-            ClosePrice = Convert.ToDouble(s[5]);
+            // Dates and prices parse with the invariant culture whatever the machine's culture, so
+            // decimals take a point; text that does not convert throws a FormatException. Properties
+            // set before a failing column keep their new values.
+            Date = Convert.ToDateTime(s[1], CultureInfo.InvariantCulture);
+            OpenPrice = Convert.ToDouble(s[2], CultureInfo.InvariantCulture);
+            HighPrice = Convert.ToDouble(s[3], CultureInfo.InvariantCulture);
+            LowPrice = Convert.ToDouble(s[4], CultureInfo.InvariantCulture);
+            ClosePrice = Convert.ToDouble(s[5], CultureInfo.InvariantCulture);
             // Volume must be a whole number; text such as "1200.5" fails to convert to Int64.
             Volume = Convert.ToInt64(s[6]);
         }

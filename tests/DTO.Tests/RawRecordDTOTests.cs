@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Xunit;
 
 namespace DTO.Tests
@@ -29,6 +30,24 @@ namespace DTO.Tests
             Assert.Equal(116.15, first.ClosePrice);
             Assert.Equal(28781865L, first.Volume);
             Assert.Equal(new DateTime(2017, 1, 4), raw.RawRecords[1].Date);
+
+            // The machine's culture does not change the line: de-DE would read 115.8 as 1158, and
+            // th-TH would read 2017 as a Buddhist-calendar year.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                foreach (String name in new[] { "de-DE", "th-TH" })
+                {
+                    CultureInfo.CurrentCulture = new CultureInfo(name);
+                    first.GetData("ACME,2017-01-03,115.8,116.33,114.76,116.15,28781865");
+                    Assert.Equal(new DateTime(2017, 1, 3), first.Date);
+                    Assert.Equal(115.8, first.OpenPrice);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
