@@ -8,7 +8,7 @@ namespace DTO
     /// </summary>
     public class ProcessedDataDTO
     {
-        private String _iD;
+        private String _id;
         private DateTime _from;
         private DateTime _to;
 
@@ -39,12 +39,12 @@ namespace DTO
         {
             get
             {
-                return _iD;
+                return _id;
             }
 
             set
             {
-                _iD = value;
+                _id = value;
             }
         }
 

@@ -8,7 +8,7 @@ namespace DTO
     /// </summary>
     public class RawDataDTO
     {
-        private String _iD;
+        private String _id;
         private List<RawRecordDTO> _rawRecords;
         private DateTime _from;
         private DateTime _to;
@@ -20,19 +20,19 @@ namespace DTO
         public RawDataDTO()
         {
             RawRecords = new List<RawRecordDTO>();
-            _iD = null;
+            _id = null;
         }
 
         public string ID
         {
             get
             {
-                return _iD;
+                return _id;
             }
 
             set
             {
-                _iD = value;
+                _id = value;
             }
         }
 
