@@ -100,10 +100,7 @@ namespace DTO
         /// </summary>
         public void GetData(String raw)
         {
-            // This array is replaced by the result of Split, so its size of 15 places no limit on
-            // the field count.
-            String[] s = new String[15];
-            s = raw.Split(',');
+            String[] s = raw.Split(',');
 
             // Dates and prices parse with the invariant culture whatever the machine's culture, so
             // decimals take a point; text that does not convert throws a FormatException. Properties
